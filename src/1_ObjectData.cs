@@ -63,6 +63,25 @@ public class ObjectExitItem : DataItem
 /// The list reports ExitInfo as its class name, not the row type, so the records it builds are
 /// registered under the runtime type.
 /// </summary>
+/// <summary>
+/// Runtime exit record.
+/// </summary>
+public class ExitInfo : DataItemInfo
+{
+    public string prefab;
+    public string PortalPrefab;
+    public string DoorType;
+    public string Condition;
+    public string ConditionPara;
+    public string NameIds;
+    public string DesIds;
+    public string HintIds;
+    public string LeaveIds;
+    public string BornSound;
+    public string InteractSound;
+    public bool UseInteract;
+}
+
 public class ObjectExitList : DataListObject<ObjectExitItem>
 {
     protected override string GetClassName()
@@ -197,6 +216,24 @@ public class ObjectInteractionItem : DataItem
     }
 }
 
+/// <summary>
+/// Runtime interactive object record.
+/// </summary>
+public class InteractionInfo : DataItemInfo
+{
+    public string name;
+    public string prefab;
+    public string BornSound;
+    public string InteractSound;
+    public string target;
+    public string[] targetPara;
+    public string successAction;
+    public string[] successActionPara;
+    public string NameIds;
+    public string DesIds;
+    public bool UseInteract;
+}
+
 public class ObjectInteractionList : DataListObject<ObjectInteractionItem>
 {
     protected override string GetClassName()
@@ -255,6 +292,25 @@ public class ObjectPropItem : DataItem
 
         return info;
     }
+}
+
+/// <summary>
+/// Runtime prop record.
+/// </summary>
+public class PropInfo : DataItemInfo
+{
+    public string key;
+    public string prefab;
+    public string BornSound;
+    public string InteractSound;
+    public int epCost;
+    public string action;
+    public string[] actionPara;
+    public string action2;
+    public string[] action2Para;
+    public string NameIds;
+    public string DesIds;
+    public bool UseInteract;
 }
 
 public class ObjectPropList : DataListObject<ObjectPropItem>
@@ -331,6 +387,28 @@ public class ObjectResItem : DataItem
     }
 }
 
+/// <summary>
+/// Runtime resource node record.
+/// </summary>
+public class ResInfo : DataItemInfo
+{
+    public string name;
+    public string prefab;
+    public string BornSound;
+    public string InteractSound;
+    public int epCost;
+    public string type;
+    public StrIntPair[] needItemList;
+    public int difficulty;
+    public string succAction;
+    public string[] succActionPara;
+    public string failAction;
+    public string[] failActionPara;
+    public string NameIds;
+    public string DesIds;
+    public bool UseInteract;
+}
+
 public class ObjectResList : DataListObject<ObjectResItem>
 {
     protected override string GetClassName()
@@ -404,6 +482,28 @@ public class ObjectShrineItem : DataItem
 
         return info;
     }
+}
+
+/// <summary>
+/// Runtime shrine record.
+/// </summary>
+public class ShrineInfo : DataItemInfo
+{
+    public string name;
+    public string prefab;
+    public string BornSound;
+    public string InteractSound;
+    public int epCost;
+    public string tributeItem;
+    public float baseRate;
+    public float ratePerItem;
+    public string succAction;
+    public string[] succActionPara;
+    public string failAction;
+    public string[] failActionPara;
+    public string NameIds;
+    public string DesIds;
+    public bool UseInteract;
 }
 
 public class ObjectShrineList : DataListObject<ObjectShrineItem>
@@ -493,6 +593,32 @@ public class ObjectTrapItem : DataItem
 
         return info;
     }
+}
+
+/// <summary>
+/// Runtime trap record.
+/// </summary>
+public class TrapInfo : DataItemInfo
+{
+    public string key;
+    public string prefab;
+    public string BornSound;
+    public string InteractSound;
+    public int epCost;
+    public string ConditionType;
+    public int DifficultyBase;
+    public int DifficultyPerLevel;
+    public string SuccessAction;
+    public string[] SuccessActionPara;
+    public string SuccessAction2;
+    public string[] SuccessActionPara2;
+    public string FailAction;
+    public string[] FailActionPara;
+    public string FailAction2;
+    public string[] FailActionPara2;
+    public string NameIds;
+    public string DesIds;
+    public bool UseInteract;
 }
 
 public class ObjectTrapList : DataListObject<ObjectTrapItem>

@@ -60,6 +60,43 @@ public class PetItem : DataItem
     }
 }
 
+/// <summary>
+/// Runtime pet record.
+/// </summary>
+public class PetInfo : DataItemInfo
+{
+    public string PetId;
+    public string PetImage;
+    public string NameIds;
+    public string DesIds;
+    public string Relic;
+    public int BaseHp;
+    public int BaseEP;
+    public int BaseAtk;
+    public int BaseDef;
+    public int BaseMagicDef;
+    public int UpHpInc;
+    public int UpEpInc;
+    public int UpAtkInc;
+    public int UpDefInc;
+    public int UpMDefInc;
+    public int MaxStar;
+    public int Lv0Exp;
+    public int Lv1Exp;
+    public int Lv2Exp;
+    public int Lv3Exp;
+    public int Lv4Exp;
+
+    /// <summary>
+    /// The experience thresholds Lv0Exp..Lv4Exp, indexed by level. Set by Ini.
+    /// </summary>
+    public int[] LevelExp;
+
+    public void Ini() {
+        this.LevelExp = new int[] { this.Lv0Exp, this.Lv1Exp, this.Lv2Exp, this.Lv3Exp, this.Lv4Exp };
+    }
+}
+
 public class PetList : DataListObject<PetItem>
 {
     protected override string GetClassName() {

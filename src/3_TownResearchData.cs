@@ -70,6 +70,31 @@ public class QuestLevelItem : DataItem
     }
 }
 
+/// <summary>
+/// Runtime quest record.
+/// </summary>
+public class QuestLevelInfo : DataItemInfo
+{
+    public string QuestType;
+    public string UnlockByQuest;
+    public string EventId;
+    public string EventFG;
+    public string EventBG;
+    public int QuestLevel;
+    public string QuestTarget;
+    public string[] QuestTargetPara;
+    public string QuestIcon;
+    public int RewardCoin;
+    public int RewardDiamond;
+    public int RewardWood;
+    public int RewardMetal;
+    public int RewardSilk;
+    public int RewardFood;
+    public int RewardGem;
+    public string QuestNameIds;
+    public string QuestDesIds;
+}
+
 public class QuestList : DataListObject<QuestLevelItem>
 {
     protected override string GetClassName() {

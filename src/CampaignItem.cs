@@ -24,6 +24,12 @@ public class CampaignItem : DataItem
 		return info;
 	}
 }
+public class CampaignInfo : DataItemInfo
+{
+	public string[] LevelList;
+	public string[] FillingLevels;
+	public string tileSet;
+}
 public class CampaignList : DataListObject<CampaignItem>
 {
 	protected override string GetClassName ()

@@ -30,6 +30,19 @@ public class CombatBuffItem : DataItem
 		};
 	}
 }
+public class CombatBuffInfo : DataItemInfo
+{
+	public string buffGroup;
+	public string BuffSFX;
+	public string BuffEffect;
+	public int priority;
+	public string icon;
+	public int maxStack;
+	public string counterBuff;
+	public string action;
+	public StrStrPair actionPara;
+	public string Name;
+}
 public class CombatBuffList : DataListObject<CombatBuffItem>
 {
 	protected override string GetClassName ()

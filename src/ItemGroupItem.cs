@@ -35,8 +35,7 @@ public class ItemGroupInfo : DataItemInfo
 	public ItemInfo[] itemInfo;
 
 	public void PickFromGroup(int count, ref int[] buff, int start) {
-		int[] res = new int[count];
-		group.RandomPick(count,ref res);
+		group.RandomPick(count,ref buff,start);
 	}
 
 	public ItemInfo GetItemInfo(int index) {

@@ -39,6 +39,22 @@ public class ItemItem : DataItem
 		};
 	}
 }
+public class ItemInfo : DataItemInfo
+{
+	public string ItemName;
+	public string ItemDes;
+	public int maxStack;
+	public string iconName;
+	public string useAction;
+	public string actionPara;
+	public bool needTarget;
+	public string Lv1UseAction;
+	public string Lv1ActionPara;
+	public string Lv2UseAction;
+	public string Lv2ActionPara;
+	public string Lv3UseAction;
+	public string Lv3ActionPara;
+}
 public class ItemList : DataListObject<ItemItem>
 {
 	protected override string GetClassName ()

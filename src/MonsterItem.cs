@@ -39,6 +39,22 @@ public class MonsterItem : DataItem
 		};
 	}
 }
+public class MonsterInfo : DataItemInfo
+{
+	public float atkMod;
+	public float hpMod;
+	public string elementType;
+	public float phyRes;
+	public float windRes;
+	public float earthRes;
+	public float waterRes;
+	public float fireRes;
+	public string roundStart;
+	public StrStrPair onAttack;
+	public StrStrPair onAttack2;
+	public StrStrPair beHit;
+	public StrStrPair onDead;
+}
 public class MonsterList : DataListObject<MonsterItem>
 {
 

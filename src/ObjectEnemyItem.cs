@@ -39,6 +39,20 @@ public class ObjectEnemyItem : DataItem
 		return info;
 	}
 }
+public class EnemyInfo : DataItemInfo
+{
+	public string name;
+	public string prefab;
+	public string[] LootCoins;
+	public float LootItemRate;
+	public string AtkSound;
+	public string BornSound;
+	public string DeathSound;
+	public StrIntPair[] itemGroupAndCount;
+	public string monsterId;
+	public string NameIds;
+	public string DesIds;
+}
 public class ObjectEnemyList : DataListObject<ObjectEnemyItem>
 {
 
