@@ -60,10 +60,6 @@ public class ObjectExitItem : DataItem
 }
 
 /// <summary>
-/// The list reports ExitInfo as its class name, not the row type, so the records it builds are
-/// registered under the runtime type.
-/// </summary>
-/// <summary>
 /// Runtime exit record.
 /// </summary>
 public class ExitInfo : DataItemInfo
@@ -82,6 +78,10 @@ public class ExitInfo : DataItemInfo
     public bool UseInteract;
 }
 
+/// <summary>
+/// The list reports ExitInfo as its class name, not the row type, so the records it builds are
+/// registered under the runtime type.
+/// </summary>
 public class ObjectExitList : DataListObject<ObjectExitItem>
 {
     protected override string GetClassName()
