@@ -151,7 +151,7 @@ public class BasicSettingInfo : DataItemInfo
 
 	public float GetFloatValue()
 	{
-		return float.Parse(Value);
+		return float.Parse(Value, System.Globalization.CultureInfo.InvariantCulture);
 	}
 }
 public class BasicSettingList : DataListObject<BasicSettingItem>

@@ -50,11 +50,13 @@ public class Serializer
 		bool successed = false;
         try
         {
-			using (FileStream fs = new FileStream(path, FileMode.Create))
+			using (MemoryStream ms = new MemoryStream())
 			{
-				if (fs != null)
+				if (ms != null)
 				{
-		            successed = Serialize_binary(obj, fs);
+		            successed = Serialize_binary(obj, ms);
+		            if (successed)
+		            	File.WriteAllBytes(path, ms.ToArray());
 				}
     	    }
 		}
@@ -105,8 +107,8 @@ public class Serializer
 			{
 				if (ms != null)
 				{
-		            Serialize_binary(obj, ms);
-		            ret = ms.Position;
+		            if (Serialize_binary(obj, ms))
+		            	ret = ms.Position;
 				}
     	    }
 		}

@@ -90,8 +90,8 @@ public class Timer {
 	/// Call the trigger function when arrived
 	/// </summary>
 	void Trigger() {
+		_triggered = true;
 		if (_callback != null)
 			_callback();
-		_triggered = true;
 	}
 };

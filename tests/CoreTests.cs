@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -89,5 +90,15 @@ public class CoreTests
 
 		Assert.Equal (12, Engine.Get<BasicSettingInfo> ("max_hero").GetValue ());
 		Assert.Equal (0.25f, Engine.Get<BasicSettingInfo> ("drop_rate").GetFloatValue ());
+
+		// A device whose locale writes decimals with a comma reads the table's "0.25" the same.
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo ("de-DE");
+		try {
+			Assert.Equal (0.25f, Engine.Get<BasicSettingInfo> ("drop_rate").GetFloatValue ());
+		}
+		finally {
+			CultureInfo.CurrentCulture = culture;
+		}
 	}
 }
