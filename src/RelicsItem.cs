@@ -1,5 +1,4 @@
 using System;
-using System.Reflection.Emit;
 
 
 /// <summary>
@@ -31,7 +30,7 @@ public class RelicsItem : DataItem
 }
 
 /// <summary>
-/// Runtime relic record. It is declared here, next to its row type.
+/// Runtime relic record.
 /// </summary>
 public class RelicsInfo : DataItemInfo
 {
